@@ -98,6 +98,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// Both handles are passed by reference.
         /// </summary>
         public static bool FeldsparDriver_CompleteDeserialization(FeldsparDriver driver, FeldsparSetup obj) { return FeldsparDriver_CompleteDeserialization(ref driver.Handle, ref obj.Handle); }
+        public static IntPtr FeldsparDriver_new(FeldsparDriverHwAccess hwAccess, FeldsparConfig initialConfiguration) { return FeldsparDriver_new(ref hwAccess.Handle, ref initialConfiguration.Handle); }
         #endregion
         #region FeldsparConfig
         public static void FeldsparConfig_setMarkUse(FeldsparConfig obj, bool instantaneousResetOnMark0, bool triggerArmResetOnMark0) { FeldsparConfig_setMarkUse(ref obj.Handle, instantaneousResetOnMark0, triggerArmResetOnMark0); }
