@@ -165,6 +165,35 @@ typedef struct HwAccess
 HwAccess *FeldsparDriverHwAccess_new(void) { return calloc(1, sizeof(HwAccess)); }
 EXPORT(506, FeldsparDriverHwAccess_new);
 
+HwAccess *FeldsparDriverHwAccess_new1(void *begin, void *end, void *write, void *read, void *readStatusShadowReg,
+    void *readMatchBits, void *writeBlockToSingleReg)
+{
+    HwAccess *h = calloc(1, sizeof *h);
+    *h = (HwAccess){ begin, end, write, read, readStatusShadowReg, readMatchBits, writeBlockToSingleReg };
+    return h;
+}
+EXPORT(522, FeldsparDriverHwAccess_new1);
+
+/* No public call makes the driver touch hardware, so the hooks are kept and never called. */
+void FeldsparDriverHwAccess_setWrite(HwAccess **obj, void *hook) { (*obj)->write = hook; }
+EXPORT(513, FeldsparDriverHwAccess_setWrite);
+void *FeldsparDriverHwAccess_getRead(HwAccess **obj) { return (*obj)->read; }
+EXPORT(514, FeldsparDriverHwAccess_getRead);
+void FeldsparDriverHwAccess_setRead(HwAccess **obj, void *hook) { (*obj)->read = hook; }
+EXPORT(515, FeldsparDriverHwAccess_setRead);
+void *FeldsparDriverHwAccess_getReadStatusShadowReg(HwAccess **obj) { return (*obj)->readStatusShadowReg; }
+EXPORT(516, FeldsparDriverHwAccess_getReadStatusShadowReg);
+void FeldsparDriverHwAccess_setReadStatusShadowReg(HwAccess **obj, void *hook) { (*obj)->readStatusShadowReg = hook; }
+EXPORT(517, FeldsparDriverHwAccess_setReadStatusShadowReg);
+void *FeldsparDriverHwAccess_getReadMatchBits(HwAccess **obj) { return (*obj)->readMatchBits; }
+EXPORT(518, FeldsparDriverHwAccess_getReadMatchBits);
+void FeldsparDriverHwAccess_setReadMatchBits(HwAccess **obj, void *hook) { (*obj)->readMatchBits = hook; }
+EXPORT(519, FeldsparDriverHwAccess_setReadMatchBits);
+void *FeldsparDriverHwAccess_getWriteBlockToSingleReg(HwAccess **obj) { return (*obj)->writeBlockToSingleReg; }
+EXPORT(520, FeldsparDriverHwAccess_getWriteBlockToSingleReg);
+void FeldsparDriverHwAccess_setWriteBlockToSingleReg(HwAccess **obj, void *hook) { (*obj)->writeBlockToSingleReg = hook; }
+EXPORT(521, FeldsparDriverHwAccess_setWriteBlockToSingleReg);
+
 typedef struct Driver
 {
     HwAccess *hwAccess;
@@ -366,3 +395,239 @@ bool32 FeldsparSetup_Deserialize(Setup **obj, Deserializer **des)
     return true;
 }
 EXPORT(563, FeldsparSetup_Deserialize);
+
+/* ---- Filter specs ---- */
+
+enum { CHANNEL_A, CHANNEL_B, CHANNEL_COUNT };
+
+/* The nine constructor values of a FeldsparFilterSpec; the doubles in constructor order. */
+typedef struct FilterSpec
+{
+    bool isInput;
+    bool invertPhasePolarity;
+    double values[7];
+} FilterSpec;
+
+FilterSpec *FeldsparFilterSpec_new(bool isInput, bool invertPhasePolarity, double *iqTimeDelay,
+    double *iqTimeDelayOffsetValue, double *impairmentIqTimingSkew, double *correctionIqTimingSkew,
+    double *iqGainBalanceDb, double *quadratureAngleAdjustment, double *iqPhase)
+{
+    FilterSpec *f = calloc(1, sizeof *f);
+    *f = (FilterSpec){ isInput, invertPhasePolarity, { *iqTimeDelay, *iqTimeDelayOffsetValue,
+        *impairmentIqTimingSkew, *correctionIqTimingSkew, *iqGainBalanceDb, *quadratureAngleAdjustment, *iqPhase } };
+    return f;
+}
+EXPORT(263, FeldsparFilterSpec_new);
+
+static bool sameSpec(const FilterSpec *a, const FilterSpec *b)
+{
+    return a->isInput == b->isInput && a->invertPhasePolarity == b->invertPhasePolarity
+        && memcmp(a->values, b->values, sizeof a->values) == 0;
+}
+
+/* The FIRSpec that generate makes for a channel from its spec. */
+typedef struct GeneratedFirSpec
+{
+    FilterSpec spec;
+    int32_t numTaps;
+} GeneratedFirSpec;
+
+static GeneratedFirSpec *newGeneratedFirSpec(const FilterSpec *spec, int32_t numTaps)
+{
+    GeneratedFirSpec *g = malloc(sizeof *g);
+    *g = (GeneratedFirSpec){ *spec, numTaps };
+    return g;
+}
+
+typedef struct FilterSpecs
+{
+    FilterSpec **specs;
+    int32_t numSpecs;
+    bool ownsSpecs; /* false while the specs are references to the caller's */
+    int32_t numTaps;
+    bool generated;
+    GeneratedFirSpec *firSpecs[CHANNEL_COUNT];
+    double scaleMagnitude[CHANNEL_COUNT];
+    double scalePhase[CHANNEL_COUNT];
+} FilterSpecs;
+
+static void resetScales(FilterSpecs *s)
+{
+    for (int channel = 0; channel < CHANNEL_COUNT; channel++)
+    {
+        s->scaleMagnitude[channel] = 1;
+        s->scalePhase[channel] = 0;
+    }
+}
+
+FilterSpecs *FeldsparFilterSpecs_new(FilterSpec **specs, int32_t numSpecs)
+{
+    FilterSpecs *s = calloc(1, sizeof *s);
+    s->specs = calloc(numSpecs > 0 ? numSpecs : 1, sizeof *s->specs);
+    memcpy(s->specs, specs, numSpecs * sizeof *specs);
+    s->numSpecs = numSpecs;
+    resetScales(s);
+    return s;
+}
+EXPORT(525, FeldsparFilterSpecs_new);
+
+/* Keeps the first count specs and frees the private copies of the rest. */
+static void keepSpecs(FilterSpecs *s, int32_t count)
+{
+    for (int32_t i = count; s->ownsSpecs && i < s->numSpecs; i++)
+    {
+        free(s->specs[i]);
+    }
+    s->numSpecs = count;
+}
+
+static void dropGenerated(FilterSpecs *s)
+{
+    if (s->firSpecs[CHANNEL_B] != s->firSpecs[CHANNEL_A])
+    {
+        free(s->firSpecs[CHANNEL_B]);
+    }
+    free(s->firSpecs[CHANNEL_A]);
+    s->firSpecs[CHANNEL_A] = s->firSpecs[CHANNEL_B] = NULL;
+    s->generated = false;
+}
+
+void FeldsparFilterSpecs_delete(FilterSpecs **obj)
+{
+    keepSpecs(*obj, 0);
+    dropGenerated(*obj);
+    free((*obj)->specs);
+    free(*obj);
+    *obj = NULL;
+}
+EXPORT(526, FeldsparFilterSpecs_delete);
+
+bool FeldsparFilterSpecs_willGenerateFilter(FilterSpecs **obj) { return (*obj)->numSpecs > 0; }
+EXPORT(527, FeldsparFilterSpecs_willGenerateFilter);
+bool FeldsparFilterSpecs_haveGeneratedFilter(FilterSpecs **obj) { return (*obj)->generated; }
+EXPORT(528, FeldsparFilterSpecs_haveGeneratedFilter);
+
+void FeldsparFilterSpecs_generate(FilterSpecs **obj, int32_t maxTapsToGen, int32_t hardMaxTaps, int32_t maxSymbolsToGen,
+    int32_t hardMaxSymbols, bool centerFilters)
+{
+    FilterSpecs *s = *obj;
+    if (s->numSpecs == 0)
+    {
+        report("generate: there is no filter spec");
+        return;
+    }
+    dropGenerated(s);
+    if (s->numTaps == 0)
+    {
+        s->numTaps = maxTapsToGen;
+    }
+    if (s->numTaps > hardMaxTaps)
+    {
+        s->numTaps = hardMaxTaps;
+    }
+    s->firSpecs[CHANNEL_A] = newGeneratedFirSpec(s->specs[0], s->numTaps);
+    s->firSpecs[CHANNEL_B] = s->numSpecs > 1 ? newGeneratedFirSpec(s->specs[1], s->numTaps) : s->firSpecs[CHANNEL_A];
+    s->generated = true;
+}
+EXPORT(529, FeldsparFilterSpecs_generate);
+
+GeneratedFirSpec *FeldsparFilterSpecs_getFirSpecForChannel(FilterSpecs **obj, int32_t channel) { return (*obj)->firSpecs[channel]; }
+EXPORT(530, FeldsparFilterSpecs_getFirSpecForChannel);
+double FeldsparFilterSpecs_getOverrangeScaleMagnitude(FilterSpecs **obj, int32_t channel) { return (*obj)->scaleMagnitude[channel]; }
+EXPORT(531, FeldsparFilterSpecs_getOverrangeScaleMagnitude);
+double FeldsparFilterSpecs_getOverrangeScalePhase(FilterSpecs **obj, int32_t channel) { return (*obj)->scalePhase[channel]; }
+EXPORT(544, FeldsparFilterSpecs_getOverrangeScalePhase);
+
+void FeldsparFilterSpecs_setOverrangeScale(FilterSpecs **obj, int32_t channel, double magnitude, double phase)
+{
+    (*obj)->scaleMagnitude[channel] = magnitude;
+    (*obj)->scalePhase[channel] = phase;
+}
+EXPORT(532, FeldsparFilterSpecs_setOverrangeScale);
+
+void FeldsparFilterSpecs_getOverrangeScales(FilterSpecs **obj, double *magnitude, double *phase)
+{
+    memcpy(magnitude, (*obj)->scaleMagnitude, sizeof (*obj)->scaleMagnitude);
+    memcpy(phase, (*obj)->scalePhase, sizeof (*obj)->scalePhase);
+}
+EXPORT(533, FeldsparFilterSpecs_getOverrangeScales);
+
+void FeldsparFilterSpecs_setOverrangeScales(FilterSpecs **obj, const double *magnitude, const double *phase)
+{
+    memcpy((*obj)->scaleMagnitude, magnitude, sizeof (*obj)->scaleMagnitude);
+    memcpy((*obj)->scalePhase, phase, sizeof (*obj)->scalePhase);
+}
+EXPORT(534, FeldsparFilterSpecs_setOverrangeScales);
+
+void FeldsparFilterSpecs_clearSpecs(FilterSpecs **obj) { keepSpecs(*obj, 0); }
+EXPORT(535, FeldsparFilterSpecs_clearSpecs);
+
+void FeldsparFilterSpecs_clear(FilterSpecs **obj)
+{
+    keepSpecs(*obj, 0);
+    dropGenerated(*obj);
+    (*obj)->numTaps = 0;
+    resetScales(*obj);
+}
+EXPORT(536, FeldsparFilterSpecs_clear);
+
+void FeldsparFilterSpecs_convertRefsToCopies(FilterSpecs **obj)
+{
+    FilterSpecs *s = *obj;
+    for (int32_t i = 0; !s->ownsSpecs && i < s->numSpecs; i++)
+    {
+        FilterSpec *copy = malloc(sizeof *copy);
+        *copy = *s->specs[i];
+        s->specs[i] = copy;
+    }
+    s->ownsSpecs = true;
+}
+EXPORT(537, FeldsparFilterSpecs_convertRefsToCopies);
+
+bool FeldsparFilterSpecs_collapseIfAllSame(FilterSpecs **obj)
+{
+    FilterSpecs *s = *obj;
+    if (s->numSpecs < 2)
+    {
+        return false;
+    }
+    for (int32_t i = 1; i < s->numSpecs; i++)
+    {
+        if (!sameSpec(s->specs[0], s->specs[i]))
+        {
+            return false;
+        }
+    }
+    keepSpecs(s, 1);
+    return true;
+}
+EXPORT(538, FeldsparFilterSpecs_collapseIfAllSame);
+
+void FeldsparFilterSpecs_setNumTaps(FilterSpecs **obj, int32_t numTaps) { (*obj)->numTaps = numTaps; }
+EXPORT(539, FeldsparFilterSpecs_setNumTaps);
+int32_t FeldsparFilterSpecs_getNumTaps(FilterSpecs **obj) { return (*obj)->numTaps; }
+EXPORT(540, FeldsparFilterSpecs_getNumTaps);
+int32_t FeldsparFilterSpecs_getNumSpecs(FilterSpecs **obj) { return (*obj)->numSpecs; }
+EXPORT(541, FeldsparFilterSpecs_getNumSpecs);
+
+bool FeldsparFilterSpecs_Equal(FilterSpecs **a, FilterSpecs **b)
+{
+    FilterSpecs *x = *a, *y = *b;
+    if (x->numSpecs != y->numSpecs || x->numTaps != y->numTaps
+        || memcmp(x->scaleMagnitude, y->scaleMagnitude, sizeof x->scaleMagnitude) != 0
+        || memcmp(x->scalePhase, y->scalePhase, sizeof x->scalePhase) != 0)
+    {
+        return false;
+    }
+    for (int32_t i = 0; i < x->numSpecs; i++)
+    {
+        if (!sameSpec(x->specs[i], y->specs[i]))
+        {
+            return false;
+        }
+    }
+    return true;
+}
+EXPORT(542, FeldsparFilterSpecs_Equal);
+bool FeldsparFilterSpecs_NotEqual(FilterSpecs **a, FilterSpecs **b) { return !FeldsparFilterSpecs_Equal(a, b); }
+EXPORT(543, FeldsparFilterSpecs_NotEqual);
