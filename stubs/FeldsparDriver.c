@@ -631,3 +631,308 @@ bool FeldsparFilterSpecs_Equal(FilterSpecs **a, FilterSpecs **b)
 EXPORT(542, FeldsparFilterSpecs_Equal);
 bool FeldsparFilterSpecs_NotEqual(FilterSpecs **a, FilterSpecs **b) { return !FeldsparFilterSpecs_Equal(a, b); }
 EXPORT(543, FeldsparFilterSpecs_NotEqual);
+
+/* ---- Modulation and filter queries ---- */
+
+enum PmodFilter
+{
+    FILTER_NONE, FILTER_IMPULSE, FILTER_ROOT_NYQUIST, FILTER_NYQUIST, FILTER_GAUSSIAN, FILTER_IS95, FILTER_IS95_EQ,
+    FILTER_IS95_MOD, FILTER_IS95_MOD_EQ, FILTER_USER, FILTER_WCDMA, FILTER_RECTANGLE, FILTER_EDGE, FILTER_EDGE_WIDE,
+    FILTER_EDGE_HSR, FILTER_APCO25_C4FM, FILTER_UN34_GSM_GAUSSIAN
+};
+enum FilterFactor { FILTERFACTOR_ALPHA, FILTERFACTOR_BBT, FILTERFACTOR_COUNT, FILTERFACTOR_NONE };
+
+int32_t FIR_getFilterFactor(int32_t type)
+{
+    switch (type)
+    {
+    case FILTER_ROOT_NYQUIST:
+    case FILTER_NYQUIST:
+        return FILTERFACTOR_ALPHA;
+    case FILTER_GAUSSIAN:
+    case FILTER_UN34_GSM_GAUSSIAN:
+        return FILTERFACTOR_BBT;
+    default:
+        return FILTERFACTOR_NONE;
+    }
+}
+EXPORT(232, FIR_getFilterFactor);
+
+enum ModType
+{
+    MODTYPE_NONE, MODTYPE_BPSK, MODTYPE_QPSK, MODTYPE_IS95QPSK, MODTYPE_GRAYQPSK, MODTYPE_OQPSK, MODTYPE_IS95OQPSK,
+    MODTYPE_P4DQPSK, MODTYPE_PSK8, MODTYPE_PSK16, MODTYPE_D8PSK, MODTYPE_MSK, MODTYPE_GSM_MSK, MODTYPE_FSK2,
+    MODTYPE_FSK4, MODTYPE_FSK8, MODTYPE_FSK16, MODTYPE_C4FM, MODTYPE_QAM4, MODTYPE_QAM16, MODTYPE_QAM32,
+    MODTYPE_QAM64, MODTYPE_QAM128, MODTYPE_QAM256, MODTYPE_USER_IQ, MODTYPE_USER_FSK, MODTYPE_EDGE, MODTYPE_SYMBOL,
+    MODTYPE_SYMBOL_OFFSET_Q, MODTYPE_ASK, MODTYPE_UQPSK, MODTYPE_COUNT
+};
+
+/* Bits per symbol by modulation type; the types not named carry none. */
+static const int32_t bitsPerSymbol[MODTYPE_COUNT] =
+{
+    [MODTYPE_BPSK] = 1, [MODTYPE_MSK] = 1, [MODTYPE_GSM_MSK] = 1, [MODTYPE_FSK2] = 1, [MODTYPE_ASK] = 1,
+    [MODTYPE_QPSK] = 2, [MODTYPE_IS95QPSK] = 2, [MODTYPE_GRAYQPSK] = 2, [MODTYPE_OQPSK] = 2, [MODTYPE_IS95OQPSK] = 2,
+    [MODTYPE_P4DQPSK] = 2, [MODTYPE_UQPSK] = 2, [MODTYPE_QAM4] = 2, [MODTYPE_FSK4] = 2, [MODTYPE_C4FM] = 2,
+    [MODTYPE_PSK8] = 3, [MODTYPE_D8PSK] = 3, [MODTYPE_EDGE] = 3, [MODTYPE_FSK8] = 3,
+    [MODTYPE_PSK16] = 4, [MODTYPE_FSK16] = 4, [MODTYPE_QAM16] = 4,
+    [MODTYPE_QAM32] = 5, [MODTYPE_QAM64] = 6, [MODTYPE_QAM128] = 7, [MODTYPE_QAM256] = 8
+};
+
+/* The perspective is passed and not used. */
+int32_t Modulation_getBitsPerSymbol_static(int32_t type, int32_t perspective)
+{
+    return type >= 0 && type < MODTYPE_COUNT ? bitsPerSymbol[type] : 0;
+}
+EXPORT(346, Modulation_getBitsPerSymbol_static);
+
+bool Modulation_getIsConstantAmplitude_static(int32_t type)
+{
+    switch (type)
+    {
+    case MODTYPE_BPSK: case MODTYPE_QPSK: case MODTYPE_IS95QPSK: case MODTYPE_GRAYQPSK: case MODTYPE_OQPSK:
+    case MODTYPE_IS95OQPSK: case MODTYPE_P4DQPSK: case MODTYPE_PSK8: case MODTYPE_PSK16: case MODTYPE_D8PSK:
+    case MODTYPE_MSK: case MODTYPE_GSM_MSK: case MODTYPE_FSK2: case MODTYPE_FSK4: case MODTYPE_FSK8:
+    case MODTYPE_FSK16: case MODTYPE_USER_FSK: case MODTYPE_C4FM: case MODTYPE_EDGE: case MODTYPE_QAM4:
+        return true;
+    default:
+        return false;
+    }
+}
+EXPORT(345, Modulation_getIsConstantAmplitude_static);
+
+/* The deviations of the largest FSK type. */
+#define MAX_NUM_FSK_DEV 16
+
+int32_t Modulation_MAX_NUM_FSK_DEV(void) { return MAX_NUM_FSK_DEV; }
+EXPORT(348, Modulation_MAX_NUM_FSK_DEV);
+
+/* The largest deviation magnitude of the last FSK modulation made. */
+static double lastFskMaxDeviation;
+
+void Modulation_getMaxUserFskDev(char modFilename, double *returnValue) { *returnValue = lastFskMaxDeviation; }
+EXPORT(347, Modulation_getMaxUserFskDev);
+
+/* The stand-in's bypass bit in a filter-mode word. */
+#define FMODE_BYPASS 1u
+
+bool FeldsparFilter_setBypass(uint32_t *fmode)
+{
+    *fmode |= FMODE_BYPASS;
+    return true;
+}
+EXPORT(492, FeldsparFilter_setBypass);
+bool FeldsparFilter_getBypass(uint32_t fmode) { return (fmode & FMODE_BYPASS) != 0; }
+EXPORT(493, FeldsparFilter_getBypass);
+
+/* ---- Constructors of the native objects: records that hold copies of their arguments ---- */
+
+static void *copyArray(const void *values, int64_t count, size_t size)
+{
+    if (!values || count <= 0)
+    {
+        return NULL;
+    }
+    void *copy = malloc(count * size);
+    memcpy(copy, values, count * size);
+    return copy;
+}
+
+#define NEW_RECORD(type, ...) memcpy(calloc(1, sizeof(type)), &(type){ __VA_ARGS__ }, sizeof(type))
+
+/* The record of an object whose constructor takes no arguments. */
+typedef struct EmptyRecord
+{
+    int32_t unused;
+} EmptyRecord;
+
+typedef struct BasebandModSpec
+{
+    int32_t signalMixingType;
+    bool on;
+    bool dacOverrangeProtectionOn;
+} BasebandModSpec;
+
+BasebandModSpec *BasebandModSpec_new(int32_t signalMixingType, bool on, bool dacOverrangeProtectionOn)
+{
+    return NEW_RECORD(BasebandModSpec, signalMixingType, on, dacOverrangeProtectionOn);
+}
+EXPORT(72, BasebandModSpec_new);
+
+/* The coefficients of a FIR, FIRSpec or UserFIRSpec. */
+typedef struct Coefficients
+{
+    double *values;
+    int32_t count;
+    int32_t osr;
+    int32_t filterStageType;
+    int32_t channelOpt;
+    bool isOdd;
+} Coefficients;
+
+Coefficients *FIR_new(const double *coefficients, int32_t count, int32_t osr, int32_t filterStageType, int32_t channelOpt, bool isOdd)
+{
+    return NEW_RECORD(Coefficients, copyArray(coefficients, count, sizeof *coefficients), count, osr, filterStageType, channelOpt, isOdd);
+}
+EXPORT(177, FIR_new);
+
+typedef struct FirSpec
+{
+    int32_t type;
+    double factor;
+    int32_t channelOpt;
+    double inputRateOverOutputRateFactor;
+    double frequencyOffsetOverOutputRateFactor;
+    Coefficients coefficients;
+} FirSpec;
+
+FirSpec *FIRSpec_new(void) { return calloc(1, sizeof(FirSpec)); }
+EXPORT(237, FIRSpec_new);
+FirSpec *FIRSpec_new1(int32_t type, double *factor, int32_t channelOpt)
+{
+    return NEW_RECORD(FirSpec, .type = type, .factor = *factor, .channelOpt = channelOpt);
+}
+EXPORT(238, FIRSpec_new1);
+FirSpec *FIRSpec_new2(int32_t type, double *inputRateOverOutputRateFactor, double *frequencyOffsetOverOutputRateFactor)
+{
+    return NEW_RECORD(FirSpec, .type = type, .inputRateOverOutputRateFactor = *inputRateOverOutputRateFactor,
+        .frequencyOffsetOverOutputRateFactor = *frequencyOffsetOverOutputRateFactor);
+}
+EXPORT(239, FIRSpec_new2);
+FirSpec *FIRSpec_new3(const double *coefficients, int32_t count, int32_t osr, int32_t filterStageType, int32_t channelOpt, bool isOdd)
+{
+    return NEW_RECORD(FirSpec, .coefficients = { copyArray(coefficients, count, sizeof *coefficients), count, osr,
+        filterStageType, channelOpt, isOdd });
+}
+EXPORT(240, FIRSpec_new3);
+
+Coefficients *UserFIRSpec_new(void) { return calloc(1, sizeof(Coefficients)); }
+EXPORT(250, UserFIRSpec_new);
+Coefficients *UserFIRSpec_new1(const double *coefficients, int32_t count, int32_t osr, int32_t filterStageType, bool isOdd)
+{
+    return NEW_RECORD(Coefficients, copyArray(coefficients, count, sizeof *coefficients), count, osr, filterStageType, 0, isOdd);
+}
+EXPORT(251, UserFIRSpec_new1);
+
+typedef struct FirGenSpec
+{
+    int32_t newOsr, maxCoefficientsToGen, hardMaxTaps, maxSymbolsToGen, hardMaxSymbols;
+    double delaySymbols;
+    bool sinxOverXCompensationNeeded, forceOsrToNewOsr;
+    double desiredCenterDelaySymbols;
+} FirGenSpec;
+
+FirGenSpec *FIRGenSpec_new(void) { return calloc(1, sizeof(FirGenSpec)); }
+EXPORT(259, FIRGenSpec_new);
+FirGenSpec *FIRGenSpec_new1(int32_t newOsr, int32_t maxCoefficientsToGen, int32_t hardMaxTaps, int32_t maxSymbolsToGen,
+    int32_t hardMaxSymbols, double *delaySymbols, bool sinxOverXCompensationNeeded, bool forceOsrToNewOsr,
+    double *desiredCenterDelaySymbols)
+{
+    return NEW_RECORD(FirGenSpec, newOsr, maxCoefficientsToGen, hardMaxTaps, maxSymbolsToGen, hardMaxSymbols,
+        *delaySymbols, sinxOverXCompensationNeeded, forceOsrToNewOsr, *desiredCenterDelaySymbols);
+}
+EXPORT(260, FIRGenSpec_new1);
+
+EmptyRecord *FilterStage_new(void) { return calloc(1, sizeof(EmptyRecord)); }
+EXPORT(295, FilterStage_new);
+
+typedef struct IqVoltage
+{
+    double i, q;
+} IqVoltage;
+
+typedef struct Modulation
+{
+    int32_t type;
+    double mskPhase, fskDeviation, askDepth, uqpskGain;
+    double *frequencies;
+    double *iValues, *qValues;
+    IqVoltage *iqValues;
+    int32_t numValues;
+    bool diffModulationOn;
+    int16_t *diffModulationStateMap;
+    int32_t numDiffModulationStates;
+    bool hasOffset;
+} Modulation;
+
+Modulation *Modulation_new(int32_t type, double *mskPhase, double *fskDeviation, double *askDepth, double *uqpskGain)
+{
+    return NEW_RECORD(Modulation, type, *mskPhase, *fskDeviation, *askDepth, *uqpskGain);
+}
+EXPORT(315, Modulation_new);
+
+/* Zero, with a report, for no frequency values or more than the largest FSK type has. */
+Modulation *Modulation_new_FSK(const double *frequencies, int32_t count, bool diffOn, const int16_t *stateMap, int32_t numStates)
+{
+    if (count <= 0 || count > MAX_NUM_FSK_DEV)
+    {
+        report("Modulation_new_FSK: the number of frequency values is out of range");
+        return NULL;
+    }
+    lastFskMaxDeviation = 0;
+    for (int32_t i = 0; i < count; i++)
+    {
+        double magnitude = frequencies[i] < 0 ? -frequencies[i] : frequencies[i];
+        lastFskMaxDeviation = magnitude > lastFskMaxDeviation ? magnitude : lastFskMaxDeviation;
+    }
+    return NEW_RECORD(Modulation, MODTYPE_USER_FSK, .frequencies = copyArray(frequencies, count, sizeof *frequencies),
+        .numValues = count, .diffModulationOn = diffOn, .diffModulationStateMap = copyArray(stateMap, numStates, sizeof *stateMap),
+        .numDiffModulationStates = numStates);
+}
+EXPORT(316, Modulation_new_FSK);
+
+Modulation *Modulation_new_IQ(const double *iValues, const double *qValues, int32_t count, bool diffOn,
+    const int16_t *stateMap, int32_t numStates, bool hasOffset)
+{
+    return NEW_RECORD(Modulation, MODTYPE_USER_IQ, .iValues = copyArray(iValues, count, sizeof *iValues),
+        .qValues = copyArray(qValues, count, sizeof *qValues), .numValues = count, .diffModulationOn = diffOn,
+        .diffModulationStateMap = copyArray(stateMap, numStates, sizeof *stateMap), .numDiffModulationStates = numStates,
+        .hasOffset = hasOffset);
+}
+EXPORT(317, Modulation_new_IQ);
+
+Modulation *Modulation_new_IQVMap(const IqVoltage *iqValues, int32_t count, bool diffOn, const int16_t *stateMap,
+    int32_t numStates, bool hasOffset)
+{
+    return NEW_RECORD(Modulation, MODTYPE_USER_IQ, .iqValues = copyArray(iqValues, count, sizeof *iqValues),
+        .numValues = count, .diffModulationOn = diffOn,
+        .diffModulationStateMap = copyArray(stateMap, numStates, sizeof *stateMap), .numDiffModulationStates = numStates,
+        .hasOffset = hasOffset);
+}
+EXPORT(318, Modulation_new_IQVMap);
+
+EmptyRecord *Adjustments_new(void) { return calloc(1, sizeof(EmptyRecord)); }
+EXPORT(349, Adjustments_new);
+EmptyRecord *SignalSpec_new(void) { return calloc(1, sizeof(EmptyRecord)); }
+EXPORT(350, SignalSpec_new);
+
+typedef struct BurstSpec
+{
+    int32_t burstShape, riseTime, riseDelay, fallTime, fallDelay;
+    double *userProfileRise;
+    uint32_t numRisePoints;
+    double *userProfileFall;
+    uint32_t numFallPoints;
+} BurstSpec;
+
+BurstSpec *BurstSpec_new(void) { return calloc(1, sizeof(BurstSpec)); }
+EXPORT(467, BurstSpec_new);
+BurstSpec *BurstSpec_new1(int32_t burstShape, int32_t riseTime, int32_t riseDelay, int32_t fallTime, int32_t fallDelay,
+    const double *userProfileRise, uint32_t numRisePoints, const double *userProfileFall, uint32_t numFallPoints)
+{
+    return NEW_RECORD(BurstSpec, burstShape, riseTime, riseDelay, fallTime, fallDelay,
+        copyArray(userProfileRise, numRisePoints, sizeof *userProfileRise), numRisePoints,
+        copyArray(userProfileFall, numFallPoints, sizeof *userProfileFall), numFallPoints);
+}
+EXPORT(468, BurstSpec_new1);
+
+typedef struct CoeffsRef
+{
+    uint32_t *coeffs;
+    int32_t numCoeffs;
+} CoeffsRef;
+
+CoeffsRef *FeldsparCoeffsRef_new(const uint32_t *coeffs, int32_t numCoeffs)
+{
+    return NEW_RECORD(CoeffsRef, copyArray(coeffs, numCoeffs, sizeof *coeffs), numCoeffs);
+}
+EXPORT(481, FeldsparCoeffsRef_new);
