@@ -326,7 +326,8 @@ static bool getTag(Deserializer *d, int32_t tag)
     return get(d, &read, sizeof read) && read == tag;
 }
 
-/* Reports and returns false when the fields ran out or bytes that must be read remain. */
+/* Reports and returns false when the tag was of another kind, the bytes ran out, or bytes that must
+   be read remain. */
 static bool endRead(Deserializer *d, bool ok)
 {
     if (ok && d->mustReadAll && d->position != d->length)
