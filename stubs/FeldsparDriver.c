@@ -446,8 +446,7 @@ typedef struct FilterSpecs
     int32_t numSpecs;
     bool ownsSpecs; /* false while the specs are references to the caller's */
     int32_t numTaps;
-    bool generated;
-    GeneratedFirSpec *firSpecs[CHANNEL_COUNT];
+    GeneratedFirSpec *firSpecs[CHANNEL_COUNT]; /* set while a generated filter stands */
     double scaleMagnitude[CHANNEL_COUNT];
     double scalePhase[CHANNEL_COUNT];
 } FilterSpecs;
@@ -490,7 +489,6 @@ static void dropGenerated(FilterSpecs *s)
     }
     free(s->firSpecs[CHANNEL_A]);
     s->firSpecs[CHANNEL_A] = s->firSpecs[CHANNEL_B] = NULL;
-    s->generated = false;
 }
 
 void FeldsparFilterSpecs_delete(FilterSpecs **obj)
@@ -505,7 +503,7 @@ EXPORT(526, FeldsparFilterSpecs_delete);
 
 bool FeldsparFilterSpecs_willGenerateFilter(FilterSpecs **obj) { return (*obj)->numSpecs > 0; }
 EXPORT(527, FeldsparFilterSpecs_willGenerateFilter);
-bool FeldsparFilterSpecs_haveGeneratedFilter(FilterSpecs **obj) { return (*obj)->generated; }
+bool FeldsparFilterSpecs_haveGeneratedFilter(FilterSpecs **obj) { return (*obj)->firSpecs[CHANNEL_A] != NULL; }
 EXPORT(528, FeldsparFilterSpecs_haveGeneratedFilter);
 
 void FeldsparFilterSpecs_generate(FilterSpecs **obj, int32_t maxTapsToGen, int32_t hardMaxTaps, int32_t maxSymbolsToGen,
@@ -528,7 +526,6 @@ void FeldsparFilterSpecs_generate(FilterSpecs **obj, int32_t maxTapsToGen, int32
     }
     s->firSpecs[CHANNEL_A] = newGeneratedFirSpec(s->specs[0], s->numTaps);
     s->firSpecs[CHANNEL_B] = s->numSpecs > 1 ? newGeneratedFirSpec(s->specs[1], s->numTaps) : s->firSpecs[CHANNEL_A];
-    s->generated = true;
 }
 EXPORT(529, FeldsparFilterSpecs_generate);
 
