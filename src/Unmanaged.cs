@@ -130,6 +130,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
             Int32 maxDesiredInputFilterSymbols);
 
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#20")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern Boolean FeldsparConfig_delete(ref IntPtr objConfig);
 
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#21")]
@@ -1089,7 +1090,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#346")]
         public static extern Int32 Modulation_getBitsPerSymbol_static(ModType mod_type, BpsPerspective perspective);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#347")]
-        public static extern void Modulation_getMaxUserFskDev(char mod_filename, ref Double returnValue);
+        public static extern void Modulation_getMaxUserFskDev([MarshalAs(UnmanagedType.LPStr)] String mod_filename, ref Double returnValue);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#348")]
         public static extern Int32 Modulation_MAX_NUM_FSK_DEV();
 
@@ -1471,7 +1472,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#490")]
         private static extern void FeldsparFilter_generateRandomCoeffsModeReg(ref IntPtr obj, ref UInt32 fmode, FilterStageType filtType);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#491")]
-        private static extern void FeldsparFilter_generateRandomCoeffs(ref IntPtr obj, out Int32[] coeffs, out Int32 numCoeffs, FilterStageType filtType);
+        private static extern void FeldsparFilter_generateRandomCoeffs(ref IntPtr obj, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] out Int32[] coeffs, out Int32 numCoeffs, FilterStageType filtType);
 
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#492")]
         [return: MarshalAs(UnmanagedType.U1)]
@@ -1629,6 +1630,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="objSerialize">A serializer object.</param>
         /// <returns>true if serialization succeeded</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#560")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparConfig_Serialize(ref IntPtr objConfig, ref IntPtr objSerialize);
 
         /// <summary>
@@ -1638,6 +1640,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="objDeserialize">The deserializer object.</param>
         /// <returns>true if the deserialization succeeded</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#561")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparConfig_Deserialize(ref IntPtr objConfig, ref IntPtr objDeserialize);
 
         #endregion
@@ -1651,6 +1654,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="objSerialize">A serializer object.</param>
         /// <returns>true if serialization succeeded</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#562")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparSetup_Serialize(ref IntPtr objConfig, ref IntPtr objSerialize);
 
         /// <summary>
@@ -1660,6 +1664,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="objDeserialize">The deserializer object.</param>
         /// <returns>true if the deserialization succeeded</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#563")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparSetup_Deserialize(ref IntPtr objConfig, ref IntPtr objDeserialize);
 
         #endregion
@@ -1683,6 +1688,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="obj">the object to destroy</param>
         /// <returns>true if it deleted OK</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#571")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparSerialize_Delete(ref IntPtr obj);
         /// <summary>
         /// get the contents of the buffer
@@ -1704,6 +1710,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="obj">the serialzation object</param>
         /// <returns>true if no errors nor warnings</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#574")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparSerialize_GetOk(ref IntPtr obj);
 
         /// <summary>
@@ -1724,6 +1731,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="obj">the object to modify</param>
         /// <returns>true if the flag was set</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#576")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparDeserialize_setBufferShouldBeCompletelyRead(ref IntPtr obj);
 
         /// <summary>
@@ -1734,6 +1742,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <param name="obj">deserializer object</param>
         /// <returns>true if the object could be completed (so only has to be applied).</returns>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#577")]
+        [return: MarshalAs(UnmanagedType.U1)]
         private static extern bool FeldsparDriver_CompleteDeserialization(ref IntPtr driver, ref IntPtr obj);
 
         #endregion

@@ -6,6 +6,7 @@
  */
 #include <stdbool.h>
 #include <stdint.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
@@ -210,7 +211,7 @@ Driver *FeldsparDriver_new(HwAccess **hwAccess, Config **initialConfiguration)
 EXPORT(3, FeldsparDriver_new);
 
 /* A setup is complete once a Deserialize has filled it. */
-bool32 FeldsparDriver_CompleteDeserialization(Driver **driver, Setup **setup)
+bool FeldsparDriver_CompleteDeserialization(Driver **driver, Setup **setup)
 {
     if (!(*setup)->deserialized)
     {
@@ -252,7 +253,7 @@ Serializer *FeldsparSerialize_New1(int32_t initialBufferLength)
 }
 EXPORT(570, FeldsparSerialize_New1);
 
-bool32 FeldsparSerialize_Delete(Serializer **obj)
+bool FeldsparSerialize_Delete(Serializer **obj)
 {
     free((*obj)->buffer);
     free(*obj);
@@ -265,7 +266,7 @@ unsigned char *FeldsparSerialize_GetBuffer(Serializer **obj) { return (*obj)->bu
 EXPORT(572, FeldsparSerialize_GetBuffer);
 int32_t FeldsparSerialize_GetBufferLen(Serializer **obj) { return (*obj)->length; }
 EXPORT(573, FeldsparSerialize_GetBufferLen);
-bool32 FeldsparSerialize_GetOk(Serializer **obj) { return (*obj)->ok; }
+bool FeldsparSerialize_GetOk(Serializer **obj) { return (*obj)->ok; }
 EXPORT(574, FeldsparSerialize_GetOk);
 
 static void put(Serializer *s, const void *data, int32_t size)
@@ -302,7 +303,7 @@ Deserializer *FeldsparDeserialize_New1(const unsigned char *buffer, int32_t buff
 }
 EXPORT(575, FeldsparDeserialize_New1);
 
-bool32 FeldsparDeserialize_setBufferShouldBeCompletelyRead(Deserializer **obj)
+bool FeldsparDeserialize_setBufferShouldBeCompletelyRead(Deserializer **obj)
 {
     (*obj)->mustReadAll = true;
     return true;
@@ -344,7 +345,7 @@ static bool endRead(Deserializer *d, bool ok)
 #define PUT_FIELD(f) put(*ser, &c->f, sizeof c->f);
 #define GET_FIELD(f) ok = ok && get(*des, &read.f, sizeof read.f);
 
-bool32 FeldsparConfig_Serialize(Config **obj, Serializer **ser)
+bool FeldsparConfig_Serialize(Config **obj, Serializer **ser)
 {
     Config *c = *obj;
     if (!putTag(*ser, c, TAG_CONFIG))
@@ -356,7 +357,7 @@ bool32 FeldsparConfig_Serialize(Config **obj, Serializer **ser)
 }
 EXPORT(560, FeldsparConfig_Serialize);
 
-bool32 FeldsparConfig_Deserialize(Config **obj, Deserializer **des)
+bool FeldsparConfig_Deserialize(Config **obj, Deserializer **des)
 {
     Config read;
     bool ok = getTag(*des, TAG_CONFIG);
@@ -370,7 +371,7 @@ bool32 FeldsparConfig_Deserialize(Config **obj, Deserializer **des)
 }
 EXPORT(561, FeldsparConfig_Deserialize);
 
-bool32 FeldsparSetup_Serialize(Setup **obj, Serializer **ser)
+bool FeldsparSetup_Serialize(Setup **obj, Serializer **ser)
 {
     Setup *c = *obj;
     if (!putTag(*ser, c, TAG_SETUP))
@@ -382,7 +383,7 @@ bool32 FeldsparSetup_Serialize(Setup **obj, Serializer **ser)
 }
 EXPORT(562, FeldsparSetup_Serialize);
 
-bool32 FeldsparSetup_Deserialize(Setup **obj, Deserializer **des)
+bool FeldsparSetup_Deserialize(Setup **obj, Deserializer **des)
 {
     Setup read;
     bool ok = getTag(*des, TAG_SETUP);
@@ -704,10 +705,25 @@ EXPORT(345, Modulation_getIsConstantAmplitude_static);
 int32_t Modulation_MAX_NUM_FSK_DEV(void) { return MAX_NUM_FSK_DEV; }
 EXPORT(348, Modulation_MAX_NUM_FSK_DEV);
 
-/* The largest deviation magnitude of the last FSK modulation made. */
-static double lastFskMaxDeviation;
-
-void Modulation_getMaxUserFskDev(char modFilename, double *returnValue) { *returnValue = lastFskMaxDeviation; }
+/* The largest deviation magnitude in a user FSK file, which the stand-in reads as a plain list of
+   deviations in Hz; zero, with a report, when the file cannot be opened. */
+void Modulation_getMaxUserFskDev(const char *modFilename, double *returnValue)
+{
+    FILE *file = fopen(modFilename, "r");
+    double deviation;
+    *returnValue = 0;
+    if (!file)
+    {
+        report("Modulation_getMaxUserFskDev: the modulation file cannot be opened");
+        return;
+    }
+    while (fscanf(file, "%lf", &deviation) == 1)
+    {
+        deviation = deviation < 0 ? -deviation : deviation;
+        *returnValue = deviation > *returnValue ? deviation : *returnValue;
+    }
+    fclose(file);
+}
 EXPORT(347, Modulation_getMaxUserFskDev);
 
 /* The stand-in's bypass bit in a filter-mode word. */
@@ -865,12 +881,6 @@ Modulation *Modulation_new_FSK(const double *frequencies, int32_t count, bool di
     {
         report("Modulation_new_FSK: the number of frequency values is out of range");
         return NULL;
-    }
-    lastFskMaxDeviation = 0;
-    for (int32_t i = 0; i < count; i++)
-    {
-        double magnitude = frequencies[i] < 0 ? -frequencies[i] : frequencies[i];
-        lastFskMaxDeviation = magnitude > lastFskMaxDeviation ? magnitude : lastFskMaxDeviation;
     }
     return NEW_RECORD(Modulation, MODTYPE_USER_FSK, .frequencies = copyArray(frequencies, count, sizeof *frequencies),
         .numValues = count, .diffModulationOn = diffOn, .diffModulationStateMap = copyArray(stateMap, numStates, sizeof *stateMap),

@@ -1,14 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using Agilent.SignalSolution.Platform.Hardware.Feldspar;
 using Xunit;
 
 namespace Feldspar.Tests
 {
-    /// <summary>
-    /// The driver keeps the last FSK modulation made globally, so both tests that make one stay in
-    /// this class, whose tests xunit runs one at a time.
-    /// </summary>
     public class QueriesAndConstructorsTests
     {
         [Fact]
@@ -29,9 +26,11 @@ namespace Feldspar.Tests
             Assert.True(Unmanaged.FeldsparFilter_getBypass(filterMode));
 
             Assert.Equal(16, Unmanaged.Modulation_MAX_NUM_FSK_DEV());
-            Assert.NotEqual(IntPtr.Zero, Unmanaged.Modulation_new_FSK(new[] { -3000.0, 1000.0, 2500.0 }, 3, false, null, 0));
+            string modFilename = Path.GetTempFileName();
+            File.WriteAllText(modFilename, "-3000 1000 2500");
             double maxDeviation = 0;
-            Unmanaged.Modulation_getMaxUserFskDev('m', ref maxDeviation);
+            Unmanaged.Modulation_getMaxUserFskDev(modFilename, ref maxDeviation);
+            File.Delete(modFilename);
             Assert.Equal(3000.0, maxDeviation);
         }
 
