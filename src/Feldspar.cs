@@ -371,28 +371,3 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 	    OUT_OF_CHANNEL
     }
 }
-namespace System.Runtime.InteropServices 
-{
-	/// <summary>
-	/// Holds unmanaged function pointer settings for delegates as a separately named attribute in
-	/// this namespace. The calling convention is fixed at construction and has no public setter.
-	/// </summary>
-	[AttributeUsage(AttributeTargets.Delegate, AllowMultiple = false, Inherited = false)]
-    [System.Runtime.InteropServices.ComVisible(true)]
-	public sealed class UnmanagedFunctionPointer_CFAttribute : Attribute
-	{
-		public bool BestFitMapping;
-		public CharSet CharSet;
-		public bool SetLastError;
-		public bool ThrowOnUnmappableChar;
-		public UnmanagedFunctionPointer_CFAttribute(CallingConvention callingConvention)
-		{
-			this.CallingConvention = callingConvention;
-		}
-		public CallingConvention CallingConvention
-		{
-			get;
-			private set;
-		}
-	}
-}
