@@ -1587,9 +1587,9 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#532")]
         private static extern void FeldsparFilterSpecs_setOverrangeScale(ref IntPtr obj, FeldsparChannelType channel, Double overrangeScaleMag, Double overrangeScalePhase);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#533")]
-        private static extern void FeldsparFilterSpecs_getOverrangeScales(ref IntPtr obj, [In][Out][MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] Double[] mag, [In][Out][MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] Double[] phase);
+        private static extern void FeldsparFilterSpecs_getOverrangeScales(ref IntPtr obj, [In][Out][MarshalAs(UnmanagedType.LPArray, SizeConst = (int)FeldsparChannelType.FELDSPAR_CHANNEL_COUNT)] Double[] mag, [In][Out][MarshalAs(UnmanagedType.LPArray, SizeConst = (int)FeldsparChannelType.FELDSPAR_CHANNEL_COUNT)] Double[] phase);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#534")]
-        private static extern void FeldsparFilterSpecs_setOverrangeScales(ref IntPtr obj, [Out][MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] Double[] mag, [Out][MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] Double[] phase);
+        private static extern void FeldsparFilterSpecs_setOverrangeScales(ref IntPtr obj, [Out][MarshalAs(UnmanagedType.LPArray, SizeConst = (int)FeldsparChannelType.FELDSPAR_CHANNEL_COUNT)] Double[] mag, [Out][MarshalAs(UnmanagedType.LPArray, SizeConst = (int)FeldsparChannelType.FELDSPAR_CHANNEL_COUNT)] Double[] phase);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#535")]
         private static extern void FeldsparFilterSpecs_clearSpecs(ref IntPtr obj);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#536")]
